@@ -1,0 +1,53 @@
+using UnityEngine;
+
+[System.Serializable]
+public class LockRotation : MonoBehaviour {
+	public int rotatex = 0;
+	public int rotatey = 0;
+	public int rotatez = 0;
+	
+	/// <summary>
+	/// Each axis is written back separately; writing all three to one vector would give the same
+	/// result.
+	/// </summary>
+	public virtual void Start () {
+		int ix;
+		ix = rotatex;
+		var newRotX = transform.eulerAngles;
+		newRotX.x = ix;
+		transform.eulerAngles = newRotX;
+		int iy;
+		iy = rotatey;
+		var newRotY = transform.eulerAngles;
+		newRotY.y = iy;
+		transform.eulerAngles = newRotY;
+		int iz;
+		iz = rotatez;
+		var newRotZ = transform.eulerAngles;
+		newRotZ.z = iz;
+		transform.eulerAngles = newRotZ;
+	}
+	
+	/// <summary>
+	/// Reapplied every frame so any rotation from physics or animation is undone; values are whole
+	/// degrees only.
+	/// </summary>
+	public virtual void Update () {
+		int ix;
+		ix = rotatex;
+		var newRotX = transform.eulerAngles;
+		newRotX.x = ix;
+		transform.eulerAngles = newRotX;
+		int iy;
+		iy = rotatey;
+		var newRotY = transform.eulerAngles;
+		newRotY.y = iy;
+		transform.eulerAngles = newRotY;
+		
+		int iz;
+		iz = rotatez;
+		var newRotZ = transform.eulerAngles;
+		newRotZ.z = iz;
+		transform.eulerAngles = newRotZ;
+	}
+}
