@@ -102,7 +102,7 @@ public class CountDownClock : MonoBehaviour {
 			// Stops ticking once no blocks are left, so CompleteTime keeps the elapsed seconds.
 			if( NumberCounter.BlocksLeft == 0 ) 
 			{
-				countdownTimer.cubeLevel1FirstTime = guiText.text; 
+				CountDownClock.cubeLevel1FirstTime = guiText.text; 
 				LevelComplete(); 
 				yield break; 
 			}

@@ -28,25 +28,22 @@ public class DeathCounter : MonoBehaviour {
 		// Adds one every frame dead stays true.
 		if (dead == trueVal)//death is counted in cube death zone
 		totalDeaths++;
-		if (totalDeaths > 10000)
+		if (totalDeaths >= 10000)
 			//writes player deaths to screen
 		guiText.text = totalDeaths.ToString();
 		
 				
-		if (totalDeaths > 1000)
+		else if (totalDeaths >= 1000)
 		guiText.text = "0" + totalDeaths;
 				
-		if (totalDeaths > 100)
+		else if (totalDeaths >= 100)
 		guiText.text = "00" + totalDeaths;
 				
-		if (totalDeaths > 10)
+		else if (totalDeaths >= 10)
 		guiText.text = "000" + totalDeaths;
 				
-		if (totalDeaths > 1)
+		else
 		guiText.text = "0000" + totalDeaths;
-				
-		if (totalDeaths <= 0)
-		guiText.text = "00000" + totalDeaths;
 		
 		}
 }

@@ -9,12 +9,12 @@ public class FinishTimer : MonoBehaviour {
 	/// <summary>
 	/// Read once when the component is created, so it holds whatever time was set then.
 	/// </summary>
-	public string timerText = countdownTimer.levelTime;
+	public string timerText = CountDownClock.levelTime;
 	
 	// Update is called once per frame
 	public virtual void Update()  {
 		// levelTime is static and is set by the timer, so it still holds the last time after the
 		// level ends.
-		guiText.text = timeText + countdownTimer.levelTime;
+		guiText.text = timeText + CountDownClock.levelTime;
 	}
 }

@@ -254,6 +254,17 @@ public class TransitionTime : MonoBehaviour
 
             }
 
+            else if (Application.loadedLevelName == "CubeLevel13" && GameControl.Level13Time >= CountDownClock.CompleteTime)
+            {
+
+                print("CubeLevel13");
+
+                GameControl.Level13Time = CountDownClock.CompleteTime;
+
+                Save.SetActive(true);
+
+            }
+
             else if (Application.loadedLevelName == "CubeLevel14" && GameControl.Level14Time >= CountDownClock.CompleteTime)
             {
 
@@ -334,6 +345,17 @@ public class TransitionTime : MonoBehaviour
 
             }
 
+
+            else if (Application.loadedLevelName == "CubeLevel20" && GameControl.Level20Time >= CountDownClock.CompleteTime)
+            {
+
+                print("CubeLevel20");
+
+                GameControl.Level20Time = CountDownClock.CompleteTime;
+
+                Save.SetActive(true);
+
+            }
 
             else if (Application.loadedLevelName == "CubeLevel21" && GameControl.Level21Time >= CountDownClock.CompleteTime)
             {
