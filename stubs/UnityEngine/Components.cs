@@ -38,7 +38,6 @@ namespace UnityEngine
 
 	public class AnimationState
 	{
-		public string name;
 		public float length;
 		public float time;
 		internal bool enabled;
@@ -54,7 +53,7 @@ namespace UnityEngine
 
 		public void AddClip(AnimationClip clip, string newName)
 		{
-			states[newName] = new AnimationState { name = newName, length = clip.length };
+			states[newName] = new AnimationState { length = clip.length };
 		}
 
 		public AnimationState this[string name]
