@@ -1,25 +1,24 @@
+using System;
 using UnityEngine;
 using Xunit;
 
 // Jobs 7 to 10: the rolling cubes, the floor blocks and the clock they end.
 public class LevelTests : SceneTest
 {
-	static T Cube<T>() where T : RollACube
+	static T Cube<T>(Action<T> setup) where T : MonoBehaviour
 	{
-		RollACube.Wblock = RollACube.Ablock = RollACube.Sblock = RollACube.Dblock = false;
-		RollACube2.Wblock = RollACube2.Ablock = RollACube2.Sblock = RollACube2.Dblock = false;
 		return Build<T>("Player", cube =>
 		{
 			cube.tag = "Player";
 			cube.transform.position = new Vector3(0, 5, 0);
-			cube.speed = 2;
+			setup(cube);
 		});
 	}
 
 	[Fact]
 	public void RollACube_rolls_ten_units_a_roll_with_keys_and_arrows_until_a_wall_stays_beside_it()
 	{
-		RollACube cube = Cube<RollACube>();
+		RollACube cube = Cube<RollACube>(cube => cube.speed = 2);
 		WBlock walls = cube.gameObject.AddComponent<WBlock>();
 		UpArrowScript up = Build<UpArrowScript>("Up", arrow => arrow.RollACube = cube);
 		LeftArrow left = Build<LeftArrow>("Left", arrow => arrow.RollACube = cube);
@@ -65,7 +64,7 @@ public class LevelTests : SceneTest
 	[Fact]
 	public void Each_wall_blocks_only_its_own_side()
 	{
-		RollACube cube = Cube<RollACube>();
+		RollACube cube = Cube<RollACube>(cube => cube.speed = 2);
 		WBlock walls = cube.gameObject.AddComponent<WBlock>();
 		walls.gameObject.SendMessage("OnTriggerStay", Other("BlockX+"));
 		walls.gameObject.SendMessage("OnTriggerStay", Other("BlockX-"));
@@ -84,12 +83,20 @@ public class LevelTests : SceneTest
 		walls.gameObject.SendMessage("OnTriggerExit", Other("BlockX-"));
 		Assert.False(RollACube.Ablock);
 		Assert.True(RollACube.Dblock && RollACube.Sblock);
+
+		// A load removes the walls without an exit; the new attempt's cube still rolls.
+		walls.gameObject.SendMessage("OnTriggerStay", Other("BlockZ+"));
+		Application.LoadLevel(Application.loadedLevel);
+		cube = Cube<RollACube>(fresh => fresh.speed = 2);
+		cube.Wpressed();
+		Engine.Run(1);
+		Near(new Vector3(0, 5, 10), cube.transform.position);
 	}
 
 	[Fact]
 	public void RollACube2_rolls_with_its_own_arrows_and_only_its_own_walls_block_it()
 	{
-		RollACube2 cube = Cube<RollACube2>();
+		RollACube2 cube = Cube<RollACube2>(cube => cube.speed = 2);
 		RollACube first = Build<RollACube>("First", other => other.speed = 2);
 		WBlock2 walls = cube.gameObject.AddComponent<WBlock2>();
 		UpArrowScript1 up = Build<UpArrowScript1>("Up", arrow => arrow.RollACube2 = cube);

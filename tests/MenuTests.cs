@@ -152,8 +152,13 @@ public class MenuTests : SceneTest
 		});
 		button.gameObject.SendMessage("OnMouseEnter");
 		Assert.True(button.animation.IsPlaying("Expand"));
+		Engine.Run(0.2f);
 		button.gameObject.SendMessage("OnMouseExit");
 		Assert.True(button.animation.IsPlaying("Collapse"));
+		// The hover cut short rewinds, so the next one plays its whole length.
+		button.gameObject.SendMessage("OnMouseEnter");
+		Engine.Run(0.9f);
+		Assert.True(button.animation.IsPlaying("Expand"));
 	}
 
 	[Fact]

@@ -21,6 +21,8 @@ public class RollACube : MonoBehaviour
 	public void Awake() 
 	{
 		rotator = new GameObject("Rotator").transform;
+		// A load sends no OnTriggerExit for the walls it removes, so each fresh attempt starts unblocked.
+		Wblock = Ablock = Sblock = Dblock = false;
 	}
 
 	// Held keys roll the cube as the held arrows do.
@@ -54,38 +56,32 @@ public class RollACube : MonoBehaviour
 		rotating = false;
 	}
 
-	// The flag a wall raised for that side.
-	protected virtual bool Blocked(char side) 
-	{
-		return side == 'W' ? Wblock : side == 'A' ? Ablock : side == 'S' ? Sblock : Dblock;
-	}
-
 	// A press while rolling, or toward a blocked side, does nothing.
-	void Roll(char side, Vector3 direction, Vector3 rotationAxis) 
-	{
-		if (rotating || Blocked(side))
-			return;
-		rotating = true;
-		StartCoroutine(RotateCube(direction*halfCubeSize, rotationAxis));
-	}
-
 	public void Wpressed() 
 	{
-		Roll('W', Vector3.forward, Vector3.right);
+		if (rotating || Wblock) return;
+		rotating = true;
+		StartCoroutine(RotateCube(Vector3.forward*halfCubeSize, Vector3.right));
 	}
 
 	public void Apressed() 
 	{
-		Roll('A', -Vector3.right, Vector3.forward);
+		if (rotating || Ablock) return;
+		rotating = true;
+		StartCoroutine(RotateCube(-Vector3.right*halfCubeSize, Vector3.forward));
 	}
 
 	public void Spressed() 
 	{
-		Roll('S', -Vector3.forward, -Vector3.right);
+		if (rotating || Sblock) return;
+		rotating = true;
+		StartCoroutine(RotateCube(-Vector3.forward*halfCubeSize, -Vector3.right));
 	}
 
 	public void Dpressed() 
 	{
-		Roll('D', Vector3.right, -Vector3.forward);
+		if (rotating || Dblock) return;
+		rotating = true;
+		StartCoroutine(RotateCube(Vector3.right*halfCubeSize, -Vector3.forward));
 	}
 }

@@ -1,18 +1,87 @@
 using UnityEngine;
+using System.Collections;
 
 /// <summary>
 /// The second cube: rolls as RollACube does, but is blocked only by its own flags, which WBlock2
 /// sets, so walls never block the other cube.
 /// </summary>
-public class RollACube2 : RollACube 
+public class RollACube2 : MonoBehaviour 
 {
-	public new static bool Wblock;
-	public new static bool Ablock;
-	public new static bool Sblock;
-	public new static bool Dblock;
+	public Transform rotator;
+	public float speed = 1f;
+	public int halfCubeSize = 5;
 
-	protected override bool Blocked(char side) 
+	bool rotating;
+
+	public static bool Wblock;
+	public static bool Ablock;
+	public static bool Sblock;
+	public static bool Dblock;
+
+	public void Awake() 
 	{
-		return side == 'W' ? Wblock : side == 'A' ? Ablock : side == 'S' ? Sblock : Dblock;
+		rotator = new GameObject("Rotator").transform;
+		// A load sends no OnTriggerExit for the walls it removes, so each fresh attempt starts unblocked.
+		Wblock = Ablock = Sblock = Dblock = false;
+	}
+
+	// Held keys roll the cube as the held arrows do.
+	public void Update() 
+	{
+		if (Input.GetKey("w"))
+			Wpressed();
+		if (Input.GetKey("a"))
+			Apressed();
+		if (Input.GetKey("s"))
+			Spressed();
+		if (Input.GetKey("d"))
+			Dpressed();
+	}
+
+	public IEnumerator RotateCube(Vector3 refPoint, Vector3 rotationAxis) 
+	{
+		rotator.localRotation = Quaternion.identity;
+		rotator.position = transform.position - Vector3.up*halfCubeSize + refPoint;
+		transform.parent = rotator;
+
+		float angle = 0;
+		while (angle < 90) 
+		{
+			angle += Time.deltaTime*90*speed;
+			rotator.rotation = Quaternion.AngleAxis(Mathf.Min(angle, 90), rotationAxis);
+			yield return null;
+		}
+		transform.parent = null;
+		
+		rotating = false;
+	}
+
+	// A press while rolling, or toward a blocked side, does nothing.
+	public void Wpressed() 
+	{
+		if (rotating || Wblock) return;
+		rotating = true;
+		StartCoroutine(RotateCube(Vector3.forward*halfCubeSize, Vector3.right));
+	}
+
+	public void Apressed() 
+	{
+		if (rotating || Ablock) return;
+		rotating = true;
+		StartCoroutine(RotateCube(-Vector3.right*halfCubeSize, Vector3.forward));
+	}
+
+	public void Spressed() 
+	{
+		if (rotating || Sblock) return;
+		rotating = true;
+		StartCoroutine(RotateCube(-Vector3.forward*halfCubeSize, -Vector3.right));
+	}
+
+	public void Dpressed() 
+	{
+		if (rotating || Dblock) return;
+		rotating = true;
+		StartCoroutine(RotateCube(Vector3.right*halfCubeSize, -Vector3.forward));
 	}
 }

@@ -82,8 +82,13 @@ namespace UnityEngine
 			AnimationState played = this[animation];
 			if (played == null)
 				return false;
+			// The clips it stops rewind, as the engine's do.
 			foreach (AnimationState state in states.Values)
-				state.enabled = false;
+				if (state != played)
+				{
+					state.enabled = false;
+					state.time = 0;
+				}
 			played.enabled = true;
 			return true;
 		}
