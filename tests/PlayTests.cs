@@ -154,7 +154,8 @@ public class PlayTests : SceneTest
 			reset.targetTransformZMinus = Make("RecordZMinus");
 		});
 		Engine.Step(0.02f);
-		Assert.False(block.activeSelf || hint.activeSelf);
+		Assert.True(block.activeSelf);
+		Assert.False(hint.activeSelf);
 
 		player.transform.position = new Vector3(30, 5, 30);
 		foreach (GameObject marker in markers)
@@ -229,22 +230,26 @@ public class PlayTests : SceneTest
 	{
 		var patterns = new (Type, string)[] { (typeof(CubeEnemy1), "WASD"), (typeof(CubeEnemy2), "WWWASSSD"),
 			(typeof(CubeEnemy3), "WWAASSDD"), (typeof(CubeEnemy4), "AADD"), (typeof(CubeEnemy5), "WWWWSSSS") };
+		// At the default speed 1 a roll takes a second, longer than the 0.6 s between rolls.
+		foreach (float speed in new[] { 2f, 1f })
 		foreach (var (type, pattern) in patterns)
 		{
 			Engine.Reset();
 			GameObject enemy = Make(type.Name, false);
-			type.GetField("speed").SetValue(enemy.AddComponent(type), 2f);
+			type.GetField("speed").SetValue(enemy.AddComponent(type), speed);
 			enemy.transform.position = new Vector3(0, 5, 0);
 			enemy.SetActive(true);
 			Vector3 expected = enemy.transform.position;
-			Engine.Step(0.02f);
-			Engine.Run(0.56f);
 			foreach (char roll in pattern)
 			{
+				// A roll holds the cube on its rotator and lets it go where it lands.
+				for (int frame = 0; frame < 100 && enemy.transform.parent == null; frame++)
+					Engine.Step(0.02f);
+				for (int frame = 0; frame < 100 && enemy.transform.parent != null; frame++)
+					Engine.Step(0.02f);
 				expected = expected + (roll == 'W' ? Vector3.forward : roll == 'S' ? -Vector3.forward
 					: roll == 'D' ? Vector3.right : -Vector3.right) * 10;
 				Near(expected, enemy.transform.position);
-				Engine.Run(0.6f);
 			}
 			Near(new Vector3(0, 5, 0), expected);
 		}

@@ -63,6 +63,12 @@ public class ProgressTests : SceneTest
 		Application.LoadLevel("Tutorial");
 		Assert.False(EndScreen(49).Save.activeSelf);
 		Assert.Equal(50, GameControl.Level1Time);
+
+		// A finish that earns a star and beats the best is stored too.
+		Application.LoadLevel("CubeLevel1");
+		TransitionTime fast = EndScreen(25);
+		Assert.True(fast.TwoStarObject.activeSelf && fast.Save.activeSelf);
+		Assert.Equal(25, GameControl.Level1Time);
 	}
 
 	[Fact]

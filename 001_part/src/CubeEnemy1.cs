@@ -47,12 +47,17 @@ public class CubeEnemy1 : MonoBehaviour
 	{
 		W();
 		yield return new WaitForSeconds(.6f);
+		// The next roll waits for this one to land: at speed 1 a roll outlasts the wait.
+		while (rotating) yield return null;
 		A();
 		yield return new WaitForSeconds(.6f);
+		while (rotating) yield return null;
 		S();
 		yield return new WaitForSeconds(.6f);
+		while (rotating) yield return null;
 		D();
 		yield return new WaitForSeconds(.6f);
+		while (rotating) yield return null;
 
 		// Starts a fresh Roll, so the pattern loops. W A S D nets zero movement, so the cube stays
 		// in place.

@@ -46,20 +46,29 @@ public class CubeEnemy2 : MonoBehaviour
 	{
 		W();
 		yield return new WaitForSeconds(.6f);
+		// The next roll waits for this one to land: at speed 1 a roll outlasts the wait.
+		while (rotating) yield return null;
 		W();
 		yield return new WaitForSeconds(.6f);
+		while (rotating) yield return null;
 		W();
 		yield return new WaitForSeconds(.6f);
+		while (rotating) yield return null;
 		A();
 		yield return new WaitForSeconds(.6f);
+		while (rotating) yield return null;
 		S();
 		yield return new WaitForSeconds(.6f);
+		while (rotating) yield return null;
 		S();
 		yield return new WaitForSeconds(.6f);
+		while (rotating) yield return null;
 		S();
 		yield return new WaitForSeconds(.6f);
+		while (rotating) yield return null;
 		D();
 		yield return new WaitForSeconds(.6f);
+		while (rotating) yield return null;
 
 		// Loops the pattern. Three forward, one left, three back and one right cancel out, so each
 		// cycle ends where it began.

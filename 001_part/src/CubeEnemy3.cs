@@ -45,20 +45,29 @@ public class CubeEnemy3 : MonoBehaviour
 	{
 		W();
 		yield return new WaitForSeconds(.6f);
+		// The next roll waits for this one to land: at speed 1 a roll outlasts the wait.
+		while (rotating) yield return null;
 		W();
 		yield return new WaitForSeconds(.6f);
+		while (rotating) yield return null;
 		A();
 		yield return new WaitForSeconds(.6f);
+		while (rotating) yield return null;
 		A();
 		yield return new WaitForSeconds(.6f);
+		while (rotating) yield return null;
 		S();
 		yield return new WaitForSeconds(.6f);
+		while (rotating) yield return null;
 		S();
 		yield return new WaitForSeconds(.6f);
+		while (rotating) yield return null;
 		D();
 		yield return new WaitForSeconds(.6f);
+		while (rotating) yield return null;
 		D();
 		yield return new WaitForSeconds(.6f);
+		while (rotating) yield return null;
 
 		// Two steps on each side trace a square and return to start before repeating.
 		Start();

@@ -46,12 +46,17 @@ public class CubeEnemy4 : MonoBehaviour
 		// Each roll moves the cube 2·halfCubeSize, which is 10 units by default.
 		A();
 		yield return new WaitForSeconds(.6f);
+		// The next roll waits for this one to land: at speed 1 a roll outlasts the wait.
+		while (rotating) yield return null;
 		A();
 		yield return new WaitForSeconds(.6f);
+		while (rotating) yield return null;
 		D();
 		yield return new WaitForSeconds(.6f);
+		while (rotating) yield return null;
 		D();
 		yield return new WaitForSeconds(.6f);
+		while (rotating) yield return null;
 
 		// Two left then two right cancel, so the cube shuttles along x and repeats from the same
 		// spot.

@@ -55,34 +55,43 @@ public class CubeEnemy5 : MonoBehaviour
 		StartCoroutine(W());
 		
 		yield return new WaitForSeconds(0.6f);
+		// The next roll waits for this one to land: at speed 1 a roll outlasts the wait.
+		while(rotating) yield return null;
 		
 		StartCoroutine(W());
 		
 		yield return new WaitForSeconds(0.6f);
+		while(rotating) yield return null;
 		
 		StartCoroutine(W());
 		
 		yield return new WaitForSeconds(0.6f);
+		while(rotating) yield return null;
 		
 		StartCoroutine(W());
 		
 		yield return new WaitForSeconds(0.6f);
+		while(rotating) yield return null;
 		
 		StartCoroutine(S());
 		
 		yield return new WaitForSeconds(0.6f);
+		while(rotating) yield return null;
 		
 		StartCoroutine(S());
 		
 		yield return new WaitForSeconds(0.6f);
+		while(rotating) yield return null;
 		
 		StartCoroutine(S());
 		
 		yield return new WaitForSeconds(0.6f);
+		while(rotating) yield return null;
 		
 		StartCoroutine(S());
 		
 		yield return new WaitForSeconds(0.6f);
+		while(rotating) yield return null;
 		
 		// Calling Start again starts a fresh Roll coroutine, so the four forward and four back
 		// moves repeat.

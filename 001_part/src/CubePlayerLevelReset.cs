@@ -37,7 +37,7 @@ public class CubePlayerLevelReset : MonoBehaviour {
 		deactivate[i].SetActive(false);
 	
 		for(int i=0;i<activate.Length;i++)
-		activate[i].SetActive(false);
+		activate[i].SetActive(true);
 	}
 	
 	// Update is called once per frame

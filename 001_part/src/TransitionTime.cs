@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Runs once when the end-of-level object starts. It shows the finish time and awards stars,
-/// testing the fastest limit first. A best time is checked only when no star limit is met.
+/// testing the fastest limit first. A best time is checked after the stars, whichever is met.
 /// </summary>
 public class TransitionTime : MonoBehaviour
 {
@@ -10,8 +10,7 @@ public class TransitionTime : MonoBehaviour
     /// <summary>
     /// The star limits are in seconds and are compared with &lt;=. Because three stars are tested
     /// first, ThreeStars is expected to be the smallest and OneStar the largest. For example, with
-    /// 20, 30 and 45, a time of 25 gets two stars, and a time of 50 falls through to the best-time
-    /// check.
+    /// 20, 30 and 45, a time of 25 gets two stars, and a time of 50 gets none.
     /// </summary>
     public int OneStar;
     public int TwoStars;
@@ -61,8 +60,7 @@ public class TransitionTime : MonoBehaviour
             // Reached only when the time is above ThreeStars and at or under TwoStars.
             print("Two Stars Acheived!!!!");
 
-            // Switching this on does not touch the stored best time, because that check is only in
-            // the final else.
+            // The stored best time is checked below, after the star branches.
             TwoStarObject.SetActive (true);
 
 
@@ -75,16 +73,14 @@ public class TransitionTime : MonoBehaviour
             // OneStar.
             print ("One Star Acheived!!!!");
 
-            // As with the other star branches, the level time fields are left unchanged on this
-            // path.
+            // As with the other star branches, the level time is checked below.
             OneStarObject.SetActive (true);
 
         }
-        else 
         
         {
 
-            // From here on, a best time is written only when no star was earned. Each branch needs
+            // From here on, a best time is written whatever stars were earned. Each branch needs
             // the loaded scene name to match exactly, including case. A scene whose name matches
             // no branch saves nothing and leaves Save hidden. The comparison is >=, so a time
             // equal to the stored best also rewrites it and shows Save. For a first finish to
