@@ -111,8 +111,7 @@ public class CountDownClock : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update()  {
-     bool trueVal = true;
-		if (levelComplete == trueVal && minutes < 3) {
+		if (levelComplete && minutes < 3) {
 		print("you win");
 }
 }

@@ -35,7 +35,6 @@ public class CubeCharacterController : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update()  {
-		bool trueVal = true;
 		//check ray to see if block in front or behind of self
 		if (Physics.Raycast (transform.position, Vector3.forward, 5.1f))
 		Wblock = false;
@@ -68,16 +67,16 @@ public class CubeCharacterController : MonoBehaviour {
 			animated = false;
 			if(!animation.IsPlaying("Move(D)")) 
 			animated = false;
-			if(animation.IsPlaying("Move(W)") == trueVal)
+			if(animation.IsPlaying("Move(W)"))
 			animated = true;
-			if(animation.IsPlaying("Move(A)") == trueVal)
+			if(animation.IsPlaying("Move(A)"))
 			animated = true;
-			if(animation.IsPlaying("Move(S)") == trueVal)
+			if(animation.IsPlaying("Move(S)"))
 			animated = true;
-			if(animation.IsPlaying("Move(D)") == trueVal)
+			if(animation.IsPlaying("Move(D)"))
 			animated = true;
 			// Moves only when no Move clip plays and the path is free.
-			if (animated != trueVal && Dblock == true) {
+			if (!animated && Dblock == true) {
 						
 			
 			animation.Play ("Move(D)");
@@ -108,15 +107,15 @@ public class CubeCharacterController : MonoBehaviour {
 			animated = false;
 			if(!animation.IsPlaying("Move(D)")) 
 			animated = false;
-			if(animation.IsPlaying("Move(W)") == trueVal)
+			if(animation.IsPlaying("Move(W)"))
 			animated = true;
-			if(animation.IsPlaying("Move(A)") == trueVal)
+			if(animation.IsPlaying("Move(A)"))
 			animated = true;
-			if(animation.IsPlaying("Move(S)") == trueVal)
+			if(animation.IsPlaying("Move(S)"))
 			animated = true;
-			if(animation.IsPlaying("Move(D)") == trueVal)
+			if(animation.IsPlaying("Move(D)"))
 			animated = true;
-			if (animated != trueVal && Ablock == true) {
+			if (!animated && Ablock == true) {
 			animation.Play ("Move(A)");
 			audio.PlayOneShot(AAudio);
 			float targetx = transform.position.x - 10;
@@ -142,15 +141,15 @@ public class CubeCharacterController : MonoBehaviour {
 			animated = false;
 			if(!animation.IsPlaying("Move(D)")) 
 			animated = false;
-			if(animation.IsPlaying("Move(W)") == trueVal)
+			if(animation.IsPlaying("Move(W)"))
 			animated = true;
-			if(animation.IsPlaying("Move(A)") == trueVal)
+			if(animation.IsPlaying("Move(A)"))
 			animated = true;
-			if(animation.IsPlaying("Move(S)") == trueVal)
+			if(animation.IsPlaying("Move(S)"))
 			animated = true;
-			if(animation.IsPlaying("Move(D)") == trueVal)
+			if(animation.IsPlaying("Move(D)"))
 			animated = true;
-			if (animated != trueVal && Wblock == true) {
+			if (!animated && Wblock == true) {
 			animation.Play ("Move(W)");
 			audio.PlayOneShot(WAudio);
 			float targetz = transform.position.z + 10;
@@ -175,15 +174,15 @@ public class CubeCharacterController : MonoBehaviour {
 			animated = false;
 			if(!animation.IsPlaying("Move(D)")) 
 			animated = false;
-			if(animation.IsPlaying("Move(W)") == trueVal)
+			if(animation.IsPlaying("Move(W)"))
 			animated = true;
-			if(animation.IsPlaying("Move(A)") == trueVal)
+			if(animation.IsPlaying("Move(A)"))
 			animated = true;
-			if(animation.IsPlaying("Move(S)") == trueVal)
+			if(animation.IsPlaying("Move(S)"))
 			animated = true;
-			if(animation.IsPlaying("Move(D)") == trueVal)
+			if(animation.IsPlaying("Move(D)"))
 			animated = true;
-			if (animated != trueVal && Sblock == true) {
+			if (!animated && Sblock == true) {
 			animation.Play ("Move(S)");
 			audio.PlayOneShot(SAudio);
 			float targetz= transform.position.z - 10;
@@ -202,7 +201,7 @@ public class CubeCharacterController : MonoBehaviour {
 		if (Input.GetKeyDown("r") && !animation.IsPlaying("Die"))
         dead = true;
 		
-		if (dead == trueVal) {
+		if (dead) {
 			animation.Play ("Die");
 			Application.LoadLevel(Application.loadedLevel);
 		}

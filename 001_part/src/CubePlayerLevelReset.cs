@@ -43,10 +43,9 @@ public class CubePlayerLevelReset : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		var playercheckdeath = true;
 		// Polls the static death flag every frame, since the reset is driven from outside this
 		// object.
-		if(CubeDeathZone.dead == playercheckdeath){
+		if(CubeDeathZone.dead){
 			
 			for(int i=0;i<deactivate.Length;i++)
 		//deactivate objects here.

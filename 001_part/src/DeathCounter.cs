@@ -23,10 +23,9 @@ public class DeathCounter : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update()  {
-		bool trueVal = true;
 	
 		// Adds one every frame dead stays true.
-		if (dead == trueVal)//death is counted in cube death zone
+		if (dead)//death is counted in cube death zone
 		totalDeaths++;
 		if (totalDeaths >= 10000)
 			//writes player deaths to screen
