@@ -50,15 +50,13 @@ public class GUIBorder : MonoBehaviour
 		gui.pixelInset = tempGUIRect;
 		
 		// Update the position of the border
-		float x1 = x;
 		Vector3 tempVec3 = gui.transform.position;
 		// GUITexture position is in viewport space, so the camera rect's 0 to 1 origin can be used
 		// directly.
-		tempVec3.x = x1;
+		tempVec3.x = x;
 		gui.transform.position = tempVec3;
-		float y1 = y;
 		tempVec3 = gui.transform.position;
-		tempVec3.y = y1;
+		tempVec3.y = y;
 		gui.transform.position = tempVec3;
 		
 		// Keep it on top

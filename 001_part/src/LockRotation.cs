@@ -11,20 +11,14 @@ public class LockRotation : MonoBehaviour {
 	/// result.
 	/// </summary>
 	public virtual void Start () {
-		int ix;
-		ix = rotatex;
 		var newRotX = transform.eulerAngles;
-		newRotX.x = ix;
+		newRotX.x = rotatex;
 		transform.eulerAngles = newRotX;
-		int iy;
-		iy = rotatey;
 		var newRotY = transform.eulerAngles;
-		newRotY.y = iy;
+		newRotY.y = rotatey;
 		transform.eulerAngles = newRotY;
-		int iz;
-		iz = rotatez;
 		var newRotZ = transform.eulerAngles;
-		newRotZ.z = iz;
+		newRotZ.z = rotatez;
 		transform.eulerAngles = newRotZ;
 	}
 	
@@ -33,21 +27,15 @@ public class LockRotation : MonoBehaviour {
 	/// degrees only.
 	/// </summary>
 	public virtual void Update () {
-		int ix;
-		ix = rotatex;
 		var newRotX = transform.eulerAngles;
-		newRotX.x = ix;
+		newRotX.x = rotatex;
 		transform.eulerAngles = newRotX;
-		int iy;
-		iy = rotatey;
 		var newRotY = transform.eulerAngles;
-		newRotY.y = iy;
+		newRotY.y = rotatey;
 		transform.eulerAngles = newRotY;
 		
-		int iz;
-		iz = rotatez;
 		var newRotZ = transform.eulerAngles;
-		newRotZ.z = iz;
+		newRotZ.z = rotatez;
 		transform.eulerAngles = newRotZ;
 	}
 }
